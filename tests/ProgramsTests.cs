@@ -32,7 +32,7 @@ public class ProgramsTests
     {
         using var old = Run.StandIn("StarPospb");
         using var program = Run.Program(Run.Folder);
-        Run.Click("Windows Star Apps 1.0", 408, 56);
+        Assert.True(Run.Click(Run.Window, 408, 56));
         Assert.True(program.WaitForExit(30000));
         Assert.Equal(0, program.ExitCode);
         Assert.True(old.WaitForExit(5000));
