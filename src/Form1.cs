@@ -99,6 +99,11 @@ namespace WinStarPosApp
                 {
                     if (process.ProcessName.Contains(appname, StringComparison.OrdinalIgnoreCase))
                     {
+                        if (wpid != "")
+                        {
+                            Process.GetProcessById(Convert.ToInt32(wpid)).Kill();
+                            stringBuilder.Append("Terminated PID:\t" + wpid + Environment.NewLine);
+                        }
                         wpid = process.Id.ToString();
                         stringBuilder.Append("Window Title:\t" + process.MainWindowTitle.ToString() + Environment.NewLine);
                         stringBuilder.Append("Process Name:\t" + process.ProcessName.ToString() + Environment.NewLine);
@@ -158,7 +163,7 @@ namespace WinStarPosApp
             thread.Start();
         }
 
-        private static async void StartDownload(IntPtr BtnHandle)
+        private async void StartDownload(IntPtr BtnHandle)
         {
             string currentDir = Directory.GetCurrentDirectory();
             string? dpath = Assembly.GetExecutingAssembly().Location;
@@ -171,17 +176,28 @@ namespace WinStarPosApp
             dwp_url = dw_url + "data/StarPosPB.zip";
             host_url = dw_url + "data/StarPosPb.zip";
 
-            HttpClient httpClient = new HttpClient();
-            HttpResponseMessage response = await httpClient.GetAsync(host_url);
-
-            if (response.IsSuccessStatusCode)
+            try
             {
-                using (FileStream fs = new FileStream(newModulePath, FileMode.Create))
+                using HttpClient httpClient = new HttpClient();
+                using HttpResponseMessage response = await httpClient.GetAsync(host_url);
+
+                if (response.IsSuccessStatusCode)
                 {
-                    await response.Content.CopyToAsync(fs);
+                    using (FileStream fs = new FileStream(newModulePath, FileMode.Create))
+                    {
+                        await response.Content.CopyToAsync(fs);
+                    }
+                    SendMessage(BtnHandle, 0x00F5, IntPtr.Zero, IntPtr.Zero);
+                    return;
                 }
-                SendMessage(BtnHandle, 0x00F5, IntPtr.Zero, IntPtr.Zero);
             }
+            catch { }
+            this.Invoke(new System.Windows.Forms.MethodInvoker(delegate
+            {
+                SpinnerBox.Visible = false;
+                Cursor = Cursors.Default;
+                DownloadLabel.Text = "";
+            }));
         }
 
 
@@ -193,7 +209,15 @@ namespace WinStarPosApp
 
             string s1 = Directory.GetCurrentDirectory() + "\\StarPosPb.zip";
             destination = Directory.GetCurrentDirectory();
-            ZipFile.ExtractToDirectory(s1, destination, true);
+            try
+            {
+                ZipFile.ExtractToDirectory(s1, destination, true);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "UPDATE FAILED", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             MessageBox.Show("Application Has been Updated to Latest Release", "UPDATE COMPLETED", MessageBoxButtons.OK, MessageBoxIcon.Information);
             DownloadLabel.Text = "";
         }

@@ -6,7 +6,7 @@ using Xunit;
 public class UpdateTests
 {
     /// <summary>Runs the program in a fresh run folder, with the update server stand-in serving <paramref name="served"/> (or that folder) on a free port.</summary>
-    static void InFreshFolder(string served, Action<string, Process> test)
+    static void InFreshFolder(string served, Action<string, Process, Process> test)
     {
         string folder = Path.Combine(Path.GetTempPath(), "WinStarPosApp-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(folder);
@@ -19,20 +19,21 @@ public class UpdateTests
         using var program = Run.Program(folder, proxy: "http://127.0.0.1:" + port);
         try
         {
-            test(folder, server);
+            test(folder, server, program);
         }
         finally
         {
-            program.Kill();
+            foreach (var process in new[] { program, server })
+                if (!process.HasExited)
+                    process.Kill();
             program.WaitForExit();
-            server.Kill();
             Directory.Delete(folder, true);
         }
     }
 
     [Fact]
     public void DownloadUpdateFetchesThePackageAndInstallUpdateUnpacksItOverTheOldFiles() =>
-        InFreshFolder(Path.Combine(Run.Folder, "../updates"), (folder, server) =>
+        InFreshFolder(Path.Combine(Run.Folder, "../updates"), (folder, server, program) =>
         {
             File.WriteAllText(Path.Combine(folder, "RELEASE.txt"), "an older release");
             Assert.True(Run.Click(Run.Window, 408, 262));
@@ -47,8 +48,8 @@ public class UpdateTests
         });
 
     [Fact]
-    public void DownloadUpdateWithAFailedStatusSavesNothingAndReportsNothing() =>
-        InFreshFolder(null, (folder, server) =>
+    public void FailedDownloadsSaveNothingAndReportNothingAndInstallUpdateThenSaysItFailed() =>
+        InFreshFolder(null, (folder, server, program) =>
         {
             Assert.True(Run.Click(Run.Window, 408, 262));
             string logged;
@@ -57,5 +58,18 @@ public class UpdateTests
             Thread.Sleep(2000);
             Assert.False(Run.Xdotool("search --name \"DOWNLOAD FINISHED OK\""));
             Assert.False(File.Exists(Path.Combine(folder, "StarPosPb.zip")));
+            Assert.False(Run.Xdotool("search --name \"Download in Progress\""));
+
+            // With the server gone the request fails: the program goes on, as it was.
+            server.Kill();
+            server.WaitForExit();
+            Assert.True(Run.Click(Run.Window, 408, 262));
+            Thread.Sleep(2000);
+            Assert.False(program.HasExited);
+            Assert.False(Run.Xdotool("search --name \"Download in Progress\""));
+
+            Assert.True(Run.Click(Run.Window, 677, 262));
+            Assert.True(Run.WindowAppears("UPDATE FAILED"));
+            Assert.False(program.HasExited);
         });
 }
