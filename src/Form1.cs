@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Text;
@@ -24,8 +23,6 @@ namespace WinStarPosApp
         {
             InitializeComponent();
             int arg_ct = args.Length;
-            string spath = Directory.GetCurrentDirectory();
-            string? dpath = Assembly.GetExecutingAssembly().Location;
             DownloadLabel.Text = "";
             nArgs.Text = arg_ct.ToString();
             if (arg_ct > 0)
@@ -119,8 +116,7 @@ namespace WinStarPosApp
             }
             if (wpid != "")
             {
-                Process process = Process.GetProcessById(Convert.ToInt32(wpid));
-                process.Kill();
+                Process.GetProcessById(Convert.ToInt32(wpid)).Kill();
                 stringBuilder.Append("Terminated PID:\t" + wpid + Environment.NewLine);
             }
             return stringBuilder.ToString();
@@ -148,7 +144,6 @@ namespace WinStarPosApp
 
         private void Click_Update_Pos(object sender, EventArgs e)
         {
-            string s1 = Path.Combine(gs_dirpath, "StarPosPb.zip");
             SpinnerBox.Visible = true;
             this.Invoke(new System.Windows.Forms.MethodInvoker(delegate
             {
@@ -166,15 +161,9 @@ namespace WinStarPosApp
         private async void StartDownload(IntPtr BtnHandle)
         {
             string currentDir = Directory.GetCurrentDirectory();
-            string? dpath = Assembly.GetExecutingAssembly().Location;
             string newModulePath = Path.Combine(currentDir, "StarPosPb.zip");
-            string dw_url;
-            string dwp_url;
-            string host_url;
-
-            dw_url = "http://updates.example/";
-            dwp_url = dw_url + "data/StarPosPB.zip";
-            host_url = dw_url + "data/StarPosPb.zip";
+            string dw_url = "http://updates.example/";
+            string host_url = dw_url + "data/StarPosPb.zip";
 
             try
             {
@@ -204,11 +193,8 @@ namespace WinStarPosApp
 
         private void Click_InstallUpd(object sender, EventArgs e)
         {
-            string destination = "";
-            string RootDir = Directory.GetCurrentDirectory();
-
             string s1 = Directory.GetCurrentDirectory() + "\\StarPosPb.zip";
-            destination = Directory.GetCurrentDirectory();
+            string destination = Directory.GetCurrentDirectory();
             try
             {
                 ZipFile.ExtractToDirectory(s1, destination, true);
