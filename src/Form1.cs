@@ -71,8 +71,8 @@ namespace WinStarPosApp
             {
                 try
                 {
-                    stringBuilder.Append("Window Title:\t" + process.MainWindowTitle.ToString() + Environment.NewLine);
-                    stringBuilder.Append("Process Name:\t" + process.ProcessName.ToString() + Environment.NewLine);
+                    stringBuilder.Append("Window Title:\t" + process.MainWindowTitle + Environment.NewLine);
+                    stringBuilder.Append("Process Name:\t" + process.ProcessName + Environment.NewLine);
                     stringBuilder.Append("Process ID:\t" + process.Id.ToString() + Environment.NewLine);
                     stringBuilder.Append("Window Handle:\t" + process.MainWindowHandle.ToString() + Environment.NewLine);
                     stringBuilder.Append("Memory Allocation:\t" + process.PrivateMemorySize64.ToString() + Environment.NewLine);
@@ -102,8 +102,8 @@ namespace WinStarPosApp
                             stringBuilder.Append("Terminated PID:\t" + wpid + Environment.NewLine);
                         }
                         wpid = process.Id.ToString();
-                        stringBuilder.Append("Window Title:\t" + process.MainWindowTitle.ToString() + Environment.NewLine);
-                        stringBuilder.Append("Process Name:\t" + process.ProcessName.ToString() + Environment.NewLine);
+                        stringBuilder.Append("Window Title:\t" + process.MainWindowTitle + Environment.NewLine);
+                        stringBuilder.Append("Process Name:\t" + process.ProcessName + Environment.NewLine);
                         stringBuilder.Append("Process ID:\t" + process.Id.ToString() + Environment.NewLine);
                         stringBuilder.Append("Window Handle:\t" + process.MainWindowHandle.ToString() + Environment.NewLine);
                         stringBuilder.Append("Memory Allocation:\t" + process.PrivateMemorySize64.ToString() + Environment.NewLine);
