@@ -193,11 +193,11 @@ namespace WinStarPosApp
 
         private void Click_InstallUpd(object sender, EventArgs e)
         {
-            string s1 = Directory.GetCurrentDirectory() + "\\StarPosPb.zip";
+            string newModulePath = Directory.GetCurrentDirectory() + "\\StarPosPb.zip";
             string destination = Directory.GetCurrentDirectory();
             try
             {
-                ZipFile.ExtractToDirectory(s1, destination, true);
+                ZipFile.ExtractToDirectory(newModulePath, destination, true);
             }
             catch (Exception ex)
             {
